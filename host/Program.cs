@@ -22,15 +22,16 @@ static class Program
             switch (parts[0])
             {
                 case "click":
-                    if (Engine.Click(arg)) Engine.Step();
+                    if (Engine.Click(arg)) Run(0.1);
                     else Console.WriteLine("nothing to click there: " + arg);
                     break;
                 case "swipe":
                     if (arg == "left") Engine.Drag(new Vector3(500, 500, 0), new Vector3(100, 500, 0));
                     else Engine.Drag(new Vector3(100, 500, 0), new Vector3(500, 500, 0));
+                    Run(0.1);
                     break;
                 case "wait":
-                    for (int frames = (int)Math.Round(double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture) / Engine.Frame); frames > 0; frames--) Engine.Step();
+                    Run(double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
                     break;
                 case "show":
                     GameObject found = Engine.Lookup(arg);
@@ -63,9 +64,16 @@ static class Program
         }
     }
 
+    static void Run(double seconds)
+    {
+        for (int frames = (int)Math.Round(seconds / Engine.Frame); frames > 0; frames--) Engine.Step();
+    }
+
     static string TextOf(GameObject go)
     {
-        string text = go.GetComponent<Text>()?.text ?? go.GetComponent<TextMeshProUGUI>()?.text;
+        // A label shows its text; an image shows the name of its sprite.
+        string text = go.GetComponent<Text>()?.text ?? go.GetComponent<TextMeshProUGUI>()?.text
+            ?? (go.GetComponent<Image>()?.sprite ?? go.GetComponent<SpriteRenderer>()?.sprite)?.name;
         return text?.Replace("\n", "\\n");
     }
 }

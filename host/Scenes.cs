@@ -5,7 +5,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
-static class Scenes
+public static class Scenes
 {
     static GameObject coin, coin2, collectable;
     static GameObject[] npcs;
@@ -24,7 +24,7 @@ static class Scenes
         coin = Engine.MakeAsset(Obj("Coin", null, "PennyOne"));
         coin2 = Engine.MakeAsset(Obj("Coin2", null, "PennyTwo"));
         collectable = Obj("Collectables", null, "Collect");
-        Button(collectable);
+        Button(collectable).Coin3 = coinSound;
         Resources.Register("Prefabs/Collectables", Engine.MakeAsset(collectable));
         npcs = Enumerable.Range(1, 6).Select(n =>
         {
@@ -125,7 +125,7 @@ static class Scenes
         top.AddComponent<Canvas>();
         Obj("CurrencyIcon", top).AddComponent<Image>().gameObject.AddComponent<Buttons>().UI = true;
         Label("Currency", top, "0", "CurrencyText");
-        Label("Jewels", top, "0", "JewelsText");
+        Label("JewelsText", top, "0", "JewelsText");
         Obj("XPBar", top).AddComponent<Image>();
         Label("Level Debug", top);
         Label("Level Up Debug", top);
@@ -220,7 +220,11 @@ static class Scenes
         // The story's cutscenes, the level and unlock cutscenes, and the screen that steps them.
         Button("Black Screen", canvas);
         foreach (string who in new[] { "Danny", "Player", "Beggar", "DannyBeg", "Wilson", "John", "Stephen" })
-            Label(who + "CutsceneText", Obj(who + "Cutscene", canvas));
+        {
+            GameObject cutscene = Obj(who + "Cutscene", canvas);
+            Label(who + "CutsceneText", cutscene);
+            Button("CloseButton", cutscene);
+        }
         Obj("BeggarImageCutscene", canvas.transform.Find("DannyBegCutscene").gameObject).AddComponent<Image>();
         GameObject levelCut = Obj("LvlCutscene", canvas);
         Label("LvlCutsceneText", levelCut);

@@ -37,8 +37,10 @@ public class AdMob : MonoBehaviour
         // extra subscription.
         rewardBasedVideo.OnAdRewarded -= this.HandleOnAdRewarded;
         rewardBasedVideo.OnAdClosed -= this.HandleOnAdClosed;
+        rewardBasedVideo.OnAdFailedToLoad -= this.HandleOnAdFailedToLoad;
         rewardBasedVideo.OnAdRewarded += this.HandleOnAdRewarded;
         rewardBasedVideo.OnAdClosed += this.HandleOnAdClosed;
+        rewardBasedVideo.OnAdFailedToLoad += this.HandleOnAdFailedToLoad;
 
         this.LoadRewardBasedAd();
         // Every call to Start clears this flag, including the calls made at the end of each reward

@@ -448,7 +448,7 @@ public class Buttons : MonoBehaviour {
                     GameObject.Find("adtitle").GetComponent<Text>().text = "100 jewels";
                 }
 
-                if (Income.GoldPlay == false)
+                if (AdvertID == 2 && Income.GoldPlay == false)
                 {
                     GameObject.Find("adtitle").GetComponent<Text>().text = "50 jewels";
                 }
@@ -476,7 +476,7 @@ public class Buttons : MonoBehaviour {
                     GameObject.Find("adtext").GetComponent<Text>().text = "watch a 30 second advert to gain 100 jewels";
                 }
 
-                if (Income.GoldPlay == false)
+                if (AdvertID == 2 && Income.GoldPlay == false)
                 {
                     GameObject.Find("adtext").GetComponent<Text>().text = "watch a 30 second advert to gain 50 jewels";
                 }
@@ -2622,9 +2622,9 @@ public class Buttons : MonoBehaviour {
                 if (GameObject.Find("Room6Image") != null)
                 {
                     gameObject.GetComponent<Text>().text = Income.Room6 + "/10";
-                    // Rooms 6 to 8 show as locked first, then the next checks replace that once
-                    // the room is unlocked or built.
-                    if (Income.Room5 > 0)
+                    // Rooms 6 to 8 show as locked until room 5 has been bought, then the next
+                    // checks show them unlocked or built.
+                    if (Income.Room5 <= 0)
                     {
                         GameObject.Find("Room6Image").GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/Rooms/Locked");
                     }
@@ -2657,7 +2657,7 @@ public class Buttons : MonoBehaviour {
                 {
                     gameObject.GetComponent<Text>().text = Income.Room7 + "/10";
 
-                    if (Income.Room5 > 0)
+                    if (Income.Room5 <= 0)
                     {
                         GameObject.Find("Room7Image").GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/Rooms/Locked");
                     }
@@ -2690,7 +2690,7 @@ public class Buttons : MonoBehaviour {
                 {
                     gameObject.GetComponent<Text>().text = Income.Room8 + "/10";
 
-                    if (Income.Room5 > 0)
+                    if (Income.Room5 <= 0)
                     {
                         GameObject.Find("Room8Image").GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/Rooms/Locked");
                     }
@@ -2908,6 +2908,7 @@ public class Buttons : MonoBehaviour {
         if (ButtonName == "DailyButton" && Swipe.Loading == false && GameManager.BonusMode.Date != System.DateTime.Today)
         {
             GameManager.BonusMode = System.DateTime.Now;
+            MiniGameOpen = true;
             MiniGameUI.SetActive(true);
         }
 
@@ -3436,17 +3437,17 @@ public class Buttons : MonoBehaviour {
                         Desc = "Purchase to recieve 1 Badge";
                     }
 
-                    if (Name == "5 Badge")
+                    if (Name == "5 Badges")
                     {
                         Desc = "Purchase to recieve 5 Badges";
                     }
 
-                    if (Name == "10 Badge")
+                    if (Name == "10 Badges")
                     {
                         Desc = "Purchase to recieve 10 Badges";
                     }
 
-                    if (Name == "20 Badge")
+                    if (Name == "20 Badges")
                     {
                         Desc = "Purchase to recieve 20 Badges";
                     }
@@ -3515,6 +3516,7 @@ public class Buttons : MonoBehaviour {
                             ConfirmPayBox.SetActive(true);
                             ConfirmPayBox.transform.GetChild(0).gameObject.transform.GetChild(0).GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/UI/" + Name);
                             GameManager.ShopMenuOpen = true;
+                            GameManager.ConfirmBox = true;
                         }
                     }
 
@@ -3628,17 +3630,22 @@ public class Buttons : MonoBehaviour {
                     Mechanics.Currency += 10000;
                 }
 
-                if (Name == "TimeWarp1h")
+                if (Name == "Time Warp 1h")
                 {
                     Income.TimeWarp(1);
                 }
 
-                if (Name == "TimeWarp6h")
+                if (Name == "Time Warp 2h")
+                {
+                    Income.TimeWarp(2);
+                }
+
+                if (Name == "Time Warp 6h")
                 {
                     Income.TimeWarp(6);
                 }
 
-                if (Name == "TimeWarp12h")
+                if (Name == "Time Warp 12h")
                 {
                     Income.TimeWarp(12);
                 }
@@ -3722,18 +3729,9 @@ public class Buttons : MonoBehaviour {
             if (ButtonName == "LevelUpConfirm" && (float)Mechanics.Currency >= Income.XPNeeded)
             {
                 // Levelling up costs XPNeeded and resets beggars and the four main rooms to 0.
-                // Each level adds 0.1 more than the last to the multiplier. Example: the first
+                // Each level adds 0.1 more than the last to the base multiplier. Example: the first
                 // level adds 0.1 and the second adds 0.2.
-                Mechanics.Currency -= (decimal)Income.XPNeeded;
-                float IncomeMinus = 0;
-                Income.Beggars = IncomeMinus;
-                Income.HQ = IncomeMinus;
-                Income.Office = IncomeMinus;
-                Income.Apartment = IncomeMinus;
-                Income.Basement = IncomeMinus;
-                Income.Level++;
-                Income.LevelMultiplier += 0.1f;
-                Income.Multiplier += Income.LevelMultiplier;
+                Income.LevelUp();
 
                 if (LvlCutscene != null)
                 {

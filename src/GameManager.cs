@@ -211,6 +211,11 @@ public class GameManager : MonoBehaviour {
 			// Past that it drops back to 1 before offline income is worked out, so the reward
 			// never applies to time after it ran out.
 			if (MultiplierGap.TotalMinutes >= 360 && Income.BaseMultiplier == 2f){Income.BaseMultiplier = 1f;}
+			// The offline perks follow the level here too, as Income.Update has not run yet.
+			if (Income.Level >= 3){Income.Perk3 = true;}
+			if (Income.Level >= 5){Income.Perk5 = true;}
+			if (Income.Level >= 7){Income.Perk7 = true;}
+			if (Income.Level >= 9){Income.Perk9 = true;}
 			Income.Offline();
 		}
 		// Starts the save loop. OnApplicationPause stops it with StopAllCoroutines and
@@ -347,7 +352,7 @@ public class GameManager : MonoBehaviour {
 		if (ShowEarnings == true && Swipe.Offline == false){
 			if (Earnings){Earnings.SetActive(true);}
 			if (Income.GoldPlay){GameObject.Find("eadtext").GetComponent<Text>().text = "click here to watch a 30 second advert, watching will give 100 jewels!";}
-			else if (Income.GoldPlay){GameObject.Find("eadtext").GetComponent<Text>().text = "click here to watch a 30 second advert, watching will give 50 jewels!";}
+			else if (!Income.GoldPlay){GameObject.Find("eadtext").GetComponent<Text>().text = "click here to watch a 30 second advert, watching will give 50 jewels!";}
 		}
 		if (ShowEarnings == false && Earnings){Earnings.SetActive(false);}
 		if (PerkOpen == true && Perks){Perks.SetActive(true);}
@@ -937,8 +942,7 @@ public class GameManager : MonoBehaviour {
 			else if (TimeGap.TotalHours >= 1){timeText = TimeGap.Hours + hourText + TimeGap.Minutes + minText;}
 			else if (TimeGap.TotalMinutes >= 1){timeText = TimeGap.Minutes + minText;}
 			OfflineIncomeText.text = "You were offline for\n" + timeText + "\n\nwhich earned you";
-			// A zero amount shows as "0". Note that this has no trailing newline, unlike the
-			// shortened form.
+			// A zero amount shows as "0", on its own line like the shortened form.
 			if (OfflineIncome >= 1){
 				if (OfflineIncome.ToString().Length >= 15){OI1 = (OfflineIncome / 1000000000000).ToString("F0") + "T" + "\n";}
 				if (OfflineIncome.ToString().Length == 14){OI1 = (OfflineIncome / 1000000000000).ToString("F1") + "T" + "\n";}
@@ -954,7 +958,7 @@ public class GameManager : MonoBehaviour {
 				if (OfflineIncome.ToString().Length == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
 				if (OfflineIncome.ToString().Length < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
 			}
-			else {OI1 = "0";}
+			else {OI1 = "0" + "\n";}
 			if (OfflineIncome2 >= 1){
 				if (OfflineIncome2.ToString().Length >= 15){OI2 = (OfflineIncome2 / 1000000000000).ToString("F0") + "T";}
 				if (OfflineIncome2.ToString().Length == 14){OI2 = (OfflineIncome2 / 1000000000000).ToString("F1") + "T";}

@@ -153,7 +153,7 @@ public class Income : MonoBehaviour
     /// BaseMultiplier, so the gains accumulate: from a base of 1, three level-ups give 1 + 0.1 +
     /// 0.2 + 0.3 = 1.6.
     /// </summary>
-    public void LevelUp()
+    public static void LevelUp()
     {
         Mechanics.Currency -= (decimal)XPNeeded;
         TotalIncomePerSecond = 0;
@@ -1010,10 +1010,9 @@ public class Income : MonoBehaviour
         }
         #endregion
         //Offline Total
-        GameManager.OfflineIncome = (GameManager.BeggarIncomes + GameManager.BasementIncomes + GameManager.ApartmentIncomes + GameManager.OfficeIncomes + GameManager.HQIncomes) * (GameManager.TimeGap.Minutes);
-        // TimeSpan.Minutes is only the minutes part, from 0 to 59, so whole hours and days away
-        // add nothing here. The popup opens on a new calendar day even when the income is 0, or on
-        // any day once the income reaches 1.
+        GameManager.OfflineIncome = (GameManager.BeggarIncomes + GameManager.BasementIncomes + GameManager.ApartmentIncomes + GameManager.OfficeIncomes + GameManager.HQIncomes) * ((int)GameManager.TimeGap.TotalMinutes);
+        // The rate is paid for every whole minute away. The popup opens on a new calendar day even
+        // when the income is 0, or on any day once the income reaches 1.
         if (GameManager.LastOnline.Date.ToShortDateString() != System.DateTime.Now.Date.ToShortDateString() || GameManager.OfflineIncome >= 1)
         {
             Swipe.Offline = true;

@@ -173,10 +173,8 @@ public class Mechanics : MonoBehaviour
     }
     
     public void NPCSpawn () {
-            // Set before the checks, so a blocked spawn still counts as spawned and no other roll
-            // can set SpawnNPC until some NPC walks off the right edge.
-            NPCSpawned = true;
-
+            // Only a spawn that is made counts, so a roll blocked by the checks below leaves
+            // passers-by free to come later.
             if (ScreenNumber == 1 && Swipe.Loading == false && GameManager.PerkOpen == false && GameManager.ShowEarnings == false && Swipe.Offline == false && GameManager.Claimed == true && Swipe.Adverts == false && ShowingLvl == false && Buttons.MiniGameOpen == false) {
 
                 // Random.Range with ints excludes the upper bound, giving 1 to 6, one per prefab.
@@ -205,6 +203,7 @@ public class Mechanics : MonoBehaviour
                 // Starts at x = -400; FixedUpdate walks it right 1 unit per step and destroys it
                 // past x = 400.
                 NPC.transform.localPosition = new Vector3(-400, -235 + 70, -10);
+                NPCSpawned = true;
             }
     }
 
@@ -317,8 +316,8 @@ public class Mechanics : MonoBehaviour
 
         // Display format follows the digit count of ActiveCurrency. 16 or more digits caps it at
         // 10^15; the cap is lost next FixedUpdate when ActiveCurrency is recopied from Currency or
-        // Currency2. Any fractional part adds to the length and changes the format.
-        if (ActiveCurrency.ToString().Length >= 16) {
+        // Currency2. Only the whole part is counted, so a fraction does not change the format.
+        if (decimal.Truncate(ActiveCurrency).ToString().Length >= 16) {
             CurrencyText.text = "MAX COINS";
             ActiveCurrency = 1000000000000000;
         }
@@ -326,49 +325,49 @@ public class Mechanics : MonoBehaviour
         // 15 digits shows whole trillions, 14 one decimal, 13 two, keeping about three significant
         // figures; B, M and K follow the same pattern. Example: 12,345,678 has 8 digits and shows
         // 12.3M. The float cast keeps about 7 significant digits, enough for this display.
-        if (ActiveCurrency.ToString().Length == 15) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 15) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000000).ToString("F0") + "T";
         }
-        if (ActiveCurrency.ToString().Length == 14) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 14) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000000).ToString("F1") + "T";
         }
-        if (ActiveCurrency.ToString().Length == 13) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 13) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000000).ToString("F2") + "T";
         }
 
         
-        if (ActiveCurrency.ToString().Length == 12) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 12) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000).ToString("F0") + "B";
         }
-        if (ActiveCurrency.ToString().Length == 11) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 11) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000).ToString("F1") + "B";
         }
-        if (ActiveCurrency.ToString().Length == 10) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 10) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000).ToString("F2") + "B";
         }
 
-        if (ActiveCurrency.ToString().Length == 9) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 9) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000).ToString("F0") + "M";
         }
-        if (ActiveCurrency.ToString().Length == 8) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 8) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000).ToString("F1") + "M";
         }
-        if (ActiveCurrency.ToString().Length == 7) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 7) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000).ToString("F2") + "M";
         }
         
-        if (ActiveCurrency.ToString().Length == 6) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 6) {
             CurrencyText.text = ((float) ActiveCurrency / 1000).ToString("F0") + "K";
         }
-        if (ActiveCurrency.ToString().Length == 5) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 5) {
             CurrencyText.text = ((float) ActiveCurrency / 1000).ToString("F1") + "K";
         }
-        if (ActiveCurrency.ToString().Length == 4) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length == 4) {
             CurrencyText.text = ((float) ActiveCurrency / 1000).ToString("F2") + "K";
         }
 
 
-        if (ActiveCurrency.ToString().Length < 4) {
+        if (decimal.Truncate(ActiveCurrency).ToString().Length < 4) {
             CurrencyText.text = ((float) ActiveCurrency).ToString("F0");
         }
 

@@ -21,6 +21,7 @@ namespace UnityEngine
         static readonly List<(string name, Action build)> scenes = new List<(string, Action)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static readonly List<Action> later = new List<Action>();
+        static readonly HashSet<string> faults = new HashSet<string>();
         static int holdAwake;
         static string pendingScene;
 
@@ -151,7 +152,10 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Console.WriteLine("error: " + mb.GetType().Name + "." + name + " on " + mb.gameObject.name + ": " + e.InnerException);
+                // Reported once each, as a console collapses repeats of a fault that recurs every frame.
+                string fault = mb.GetType().Name + "." + name + " on " + mb.gameObject.name + ": " + e.InnerException.GetType().Name
+                    + " " + e.InnerException.StackTrace?.Split('\n')[0].Trim();
+                if (faults.Add(fault)) Console.WriteLine("error: " + fault);
             }
         }
         static bool Runs(MonoBehaviour mb) => mb.started && !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy;
@@ -225,8 +229,12 @@ namespace UnityEngine
         {
             foreach (var act in later.ToList()) { later.Remove(act); act(); }
             var list = behaviours.ToList();
-            foreach (var mb in list)
-                if (mb.awoken && !mb.started && !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy) { mb.started = true; Call(mb, "Start"); }
+            // Every behaviour active as the frame begins gets its Start, even if an earlier Start hides it.
+            foreach (var mb in list.Where(mb => mb.awoken && !mb.started && !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy).ToList())
+            {
+                mb.started = true;
+                Call(mb, "Start");
+            }
             foreach (var mb in list) if (Runs(mb)) Call(mb, "FixedUpdate");
             foreach (var mb in list) if (Runs(mb)) Call(mb, "Update");
             foreach (var co in routines.ToList())
