@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml.Serialization;
 
 // Runs the built host as a child process on a fresh save folder, with a command script on stdin.
 static class HostRun
@@ -12,7 +15,26 @@ static class HostRun
         return dir;
     }
 
-    public static string Play(string script, string saveFolder = null)
+    // A save folder holding a returning player's save: played, claimed, last seen now, story done.
+    public static string SaveFolder(Action<PlayerData> set)
+    {
+        var data = new PlayerData { HasPlayed = true, Claimed = true, LastPlayed = DateTime.Now, BaseMultiplier = 1, TutorialStage = 48 };
+        set(data);
+        string dir = NewSaveFolder();
+        using (var file = File.Create(Path.Combine(dir, "playersave.dat"))) new XmlSerializer(typeof(PlayerData)).Serialize(file, data);
+        return dir;
+    }
+
+    public static PlayerData ReadSave(string dir)
+    {
+        using var file = File.OpenRead(Path.Combine(dir, "playersave.dat"));
+        return (PlayerData)new XmlSerializer(typeof(PlayerData)).Deserialize(file);
+    }
+
+    // Plays the script once the loading screen has passed into the game.
+    public static string Play(string script, string saveFolder = null) => Run("wait 5\n" + script, saveFolder);
+
+    public static string Run(string script, string saveFolder = null)
     {
         var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "host.dll"))
         {
@@ -22,10 +44,16 @@ static class HostRun
         };
         start.Environment["GAME_SAVE_DIR"] = saveFolder ?? NewSaveFolder();
         using Process host = Process.Start(start);
-        host.StandardInput.Write(script.Replace("\r", ""));
+        host.StandardInput.Write(script.Replace("\r", "") + "\nquit\n");
         host.StandardInput.Close();
         string output = host.StandardOutput.ReadToEnd();
         host.WaitForExit();
         return output;
     }
+
+    // Every value that `show NAME` printed, in order.
+    public static string[] Shown(string output, string name) =>
+        Regex.Matches(output, "^" + Regex.Escape(name) + ": (.*)$", RegexOptions.Multiline).Select(m => m.Groups[1].Value.TrimEnd('\r')).ToArray();
+
+    public static string Repeat(string line, int times) => string.Concat(Enumerable.Repeat(line + "\n", times));
 }

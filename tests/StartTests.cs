@@ -3,12 +3,15 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void LoadingScreenCountsToGameAndTheStoryOpens()
+    public void LoadingScreenLeadsToAFirstLaunchWithJewelsBannerAndStory()
     {
-        string output = HostRun.Play("wait 1\nshow LoadingBarText\nwait 4\nshow DannyCutsceneText\nlook\nwait 60\nquit\n");
-        Assert.Matches(@"LoadingBarText: \d+%", output);
-        Assert.Contains("DannyCutsceneText: Dad\\n\\nSon when are you going to drop this games thing and get a real job?", output);
+        string output = HostRun.Run("wait 1\nshow LoadingBarText\nshow Hints\nwait 4\nlook\nwait 60");
+
+        Assert.Matches(@"^\d\d%$", HostRun.Shown(output, "LoadingBarText")[0]);
         Assert.Contains("scene Game", output);
-        Assert.Contains("TappingOverlay  [click]", output);
+        Assert.Contains("  JewelsText: 10", output);
+        Assert.Contains("  DailyTrackerMainText: New Day Bonus", output);
+        Assert.Contains("  DannyCutsceneText: Dad\\n\\nSon when are you going to drop this games thing and get a real job?", output);
+        Assert.Contains("  TappingOverlay  [click]", output);
     }
 }
