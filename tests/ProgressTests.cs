@@ -46,12 +46,15 @@ public class ProgressTests
     public void LevelUpGoesThroughItsCutsceneAndRaisesTheMultiplier()
     {
         string save = HostRun.SaveFolder(d => { d.level = 1; d.coins = 10500; d.beggars = 3; d.basement = 10; });
-        string output = HostRun.Play("click LevelUpButton\nshow LvlCutscene\nclick LevelUpDecline\nshow LvlCutscene\nshow Level Debug\nclick LevelUpButton\n"
-            + "click LevelUpConfirm\nshow LvlCutscene\nshow Level Debug\nshow Multiplier Debug Text\nclick RoomsButton\nshow BasementLevel\nclick LevelUpButton\nshow LvlCutscene", save);
+        string output = HostRun.Play("show Level Up Debug\nshow XPBar\nclick LevelUpButton\nshow LvlCutscene\nclick LevelUpDecline\nshow LvlCutscene\nshow Level Debug\nclick LevelUpButton\n"
+            + "click LevelUpConfirm\nshow LvlCutscene\nshow Level Debug\nshow Multiplier Debug Text\nshow Level Up Debug\nshow XPBar\nclick RoomsButton\nshow BasementLevel\nclick LevelUpButton\nshow LvlCutscene", save);
 
         Assert.Equal(new[] { "active", "inactive", "inactive", "inactive" }, HostRun.Shown(output, "LvlCutscene"));
         Assert.Equal(new[] { "Level 1", "Level 2" }, HostRun.Shown(output, "Level Debug"));
         Assert.Equal(new[] { "x1.1" }, HostRun.Shown(output, "Multiplier Debug Text"));
+        // About 527 coins left of the 15000 that level 2 needs.
+        Assert.Equal(new[] { "Click to level up", "4%" }, HostRun.Shown(output, "Level Up Debug"));
+        Assert.Equal(new[] { "TopBar1_10", "TopBar1_0" }, HostRun.Shown(output, "XPBar"));
         Assert.Equal(new[] { "0/10" }, HostRun.Shown(output, "BasementLevel"));
     }
 

@@ -8,6 +8,7 @@ public class StartTests
         string output = HostRun.Run("wait 1\nshow LoadingBarText\nshow Hints\nwait 4\nlook\nwait 60");
 
         Assert.Matches(@"^\d\d%$", HostRun.Shown(output, "LoadingBarText")[0]);
+        Assert.DoesNotContain(HostRun.Shown(output, "Hints")[0], new[] { "absent", "inactive" });
         Assert.Contains("scene Game", output);
         Assert.Contains("  JewelsText: 10", output);
         Assert.Contains("  DailyTrackerMainText: New Day Bonus", output);
