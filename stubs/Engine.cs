@@ -180,9 +180,9 @@ namespace UnityEngine
         // A drag across the screen, read by scripts through Input, one frame per step.
         public static void Drag(Vector3 from, Vector3 to)
         {
-            Input.mousePosition = from; Input.down = Input.held = true; Step();
+            Input.mousePosition = from; Input.down = true; Step();
             Input.mousePosition = Vector3.Lerp(from, to, 0.5f); Step();
-            Input.mousePosition = to; Input.held = false; Input.up = true; Step();
+            Input.mousePosition = to; Input.up = true; Step();
         }
 
         // ---- coroutines ----

@@ -74,7 +74,7 @@ namespace UnityEngine
         public string tag { get => tagValue; set { Engine.Retag(this, tagValue, value); tagValue = value; } }
         public bool activeSelf => selfActive;
         public bool activeInHierarchy => selfActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public bool active { get => activeInHierarchy; set => SetActive(value); }
+        public bool active => activeInHierarchy;
         internal IEnumerable<Component> Components => components;
 
         public void SetActive(bool value)
@@ -134,11 +134,7 @@ namespace UnityEngine
         GameObject owner;
         public GameObject gameObject { get => owner; internal set { owner = value; base.name = value.name; } }
         public Transform transform => owner.transform;
-        public string tag => owner.tag;
-        public new string name => owner.name;
         public T GetComponent<T>() => owner.GetComponent<T>();
-        public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
-        public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
     }
 
     public class Behaviour : Component
@@ -146,14 +142,13 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         Transform parentTransform;
         readonly List<Transform> children = new List<Transform>();
         internal List<Transform> Children => children.Where(c => !c.gameObject.destroyed).ToList();
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
-        public Quaternion rotation { get; set; } = Quaternion.identity;
         public Transform parent { get => parentTransform; set => SetParent(value); }
         public Transform root => parentTransform == null ? this : parentTransform.root;
         public int childCount => Children.Count;
@@ -173,7 +168,6 @@ namespace UnityEngine
         }
         public Transform GetChild(int index) => Children[index];
         public Transform Find(string childName) => Children.FirstOrDefault(c => c.gameObject.name == childName);
-        public IEnumerator GetEnumerator() => Children.GetEnumerator();
     }
 
     public class RectTransform : Transform { }
@@ -227,10 +221,7 @@ namespace UnityEngine
         public Sprite(string spriteName) { name = spriteName; }
     }
 
-    public class TextAsset : Object
-    {
-        public string text { get; set; }
-    }
+    public class TextAsset : Object { }
 
     public class MonoBehaviour : Behaviour
     {
@@ -269,7 +260,6 @@ namespace UnityEngine
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-        public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
         public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
     }
 
@@ -284,7 +274,6 @@ namespace UnityEngine
             t = Mathf.Clamp01(t);
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
-        public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
     }
 
     public struct Quaternion
@@ -322,7 +311,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime => Engine.FrameTime;
-        public static float time => Engine.Now;
         public static float realtimeSinceStartup => Engine.Now;
     }
 
@@ -361,10 +349,9 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static bool down, held, up;
+        internal static bool down, up;
         public static Vector3 mousePosition { get; internal set; }
         public static bool GetMouseButtonDown(int button) => button == 0 && down;
-        public static bool GetMouseButton(int button) => button == 0 && held;
         public static bool GetMouseButtonUp(int button) => button == 0 && up;
     }
 

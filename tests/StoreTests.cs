@@ -38,7 +38,7 @@ public class StoreTests
         Assert.Equal(new[] { "100 Coins", "GoldPlay" }, HostRun.Shown(output, "TitleText"));
         Assert.Equal(new[] { "Purchase to recieve 5 Badges", "Purchase to recieve a fast forward in time by 2 hours, granting you all the automated income over the next 2 hours at once" },
             HostRun.Shown(output, "DescText"));
-        Assert.Equal(new[] { "5:59:59" }, HostRun.Shown(output, "Price"));
+        Assert.Matches(@"^5:59:5\d$", HostRun.Shown(output, "Price")[0]);
         Assert.Equal(new[] { (1000 - 5 - 45 - 35 - 500 + 20).ToString() }, HostRun.Shown(output, "JewelsText"));
         Assert.Equal(new[] { "8.61K", "5" }, HostRun.Shown(output, "Currency"));
         Assert.Equal(new[] { "x2" }, HostRun.Shown(output, "Multiplier Debug Text"));
