@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static class Scenes
 {
-    static GameObject coin, coin2, collectable;
+    static GameObject coin, coin2;
     static GameObject[] npcs;
     static readonly AudioClip tap = new AudioClip("Tap"), purchase = new AudioClip("Purchase"), coinSound = new AudioClip("Coin");
 
@@ -23,7 +23,7 @@ public static class Scenes
 
         coin = Engine.MakeAsset(Obj("Coin", null, "PennyOne"));
         coin2 = Engine.MakeAsset(Obj("Coin2", null, "PennyTwo"));
-        collectable = Obj("Collectables", null, "Collect");
+        GameObject collectable = Obj("Collectables", null, "Collect");
         Button(collectable).Coin3 = coinSound;
         Resources.Register("Prefabs/Collectables", Engine.MakeAsset(collectable));
         npcs = Enumerable.Range(1, 6).Select(n =>
@@ -56,7 +56,7 @@ public static class Scenes
     static Buttons Field(string name, GameObject parent) => Label(name, parent).gameObject.AddComponent<Buttons>().With(b => b.Text = true);
 
     // A tappable UI button: image, collider and the Buttons script.
-    static Buttons Button(string name, GameObject parent, string tag = null) => Button(Obj(name, parent, tag));
+    static Buttons Button(string name, GameObject parent) => Button(Obj(name, parent));
     static Buttons Button(GameObject go)
     {
         go.AddComponent<Image>();

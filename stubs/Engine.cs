@@ -26,7 +26,6 @@ namespace UnityEngine
         static string pendingScene;
 
         public static float Now => (float)now;
-        public static float FrameTime => Frame;
         public static string SceneName { get; private set; }
         public static int SceneIndex => scenes.FindIndex(s => s.name == SceneName);
         public static IEnumerable<GameObject> Active => objects.Where(o => !o.destroyed && o.activeInHierarchy).ToList();
@@ -45,17 +44,19 @@ namespace UnityEngine
             if (!index.TryGetValue(key, out var list)) index[key] = list = new List<GameObject>();
             if (add) list.Add(go); else list.Remove(go);
         }
-        internal static void Rename(GameObject go, string old, string value)
+        internal static void Rename(GameObject go, string old, string value) => Reindex(byName, go, old, value);
+        internal static void Retag(GameObject go, string old, string value) => Reindex(byTag, go, old, value);
+        static void Reindex(Dictionary<string, List<GameObject>> index, GameObject go, string old, string value)
         {
             if (go.asset) return;
-            Index(byName, old, go, false);
-            Index(byName, value, go, true);
+            Index(index, old, go, false);
+            Index(index, value, go, true);
         }
-        internal static void Retag(GameObject go, string old, string value)
+        static void Unregister(GameObject go)
         {
-            if (go.asset) return;
-            Index(byTag, old, go, false);
-            Index(byTag, value, go, true);
+            objects.Remove(go);
+            Index(byName, go.name, go, false);
+            Index(byTag, go.tag, go, false);
         }
         static IEnumerable<GameObject> Live(Dictionary<string, List<GameObject>> index, string key) =>
             key != null && index.TryGetValue(key, out var list) ? list.Where(o => !o.destroyed) : Enumerable.Empty<GameObject>();
@@ -73,9 +74,7 @@ namespace UnityEngine
         public static GameObject MakeAsset(GameObject go)
         {
             foreach (var t in go.transform.Children) MakeAsset(t.gameObject);
-            objects.Remove(go);
-            Index(byName, go.name, go, false);
-            Index(byTag, go.tag, go, false);
+            Unregister(go);
             foreach (var mb in go.Components.OfType<MonoBehaviour>()) behaviours.Remove(mb);
             go.asset = true;
             return go;
@@ -129,9 +128,7 @@ namespace UnityEngine
             foreach (var t in go.transform.Children) Kill(t.gameObject);
             go.destroyed = true;
             go.RemoveComponents();
-            objects.Remove(go);
-            Index(byName, go.name, go, false);
-            Index(byTag, go.tag, go, false);
+            Unregister(go);
         }
 
         // ---- messages ----
@@ -152,11 +149,14 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                // Reported once each, as a console collapses repeats of a fault that recurs every frame.
-                string fault = mb.GetType().Name + "." + name + " on " + mb.gameObject.name + ": " + e.InnerException.GetType().Name
-                    + " " + e.InnerException.StackTrace?.Split('\n')[0].Trim();
-                if (faults.Add(fault)) Console.WriteLine("error: " + fault);
+                Report(mb, name, e.InnerException);
             }
+        }
+        // Reported once each, as a console collapses repeats of a fault that recurs every frame.
+        static void Report(MonoBehaviour mb, string name, Exception e)
+        {
+            string fault = mb.GetType().Name + "." + name + " on " + mb.gameObject.name + ": " + e.GetType().Name + " " + e.StackTrace?.Split('\n')[0].Trim();
+            if (faults.Add(fault)) Console.WriteLine("error: " + fault);
         }
         static bool Runs(MonoBehaviour mb) => mb.started && !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy;
 
@@ -200,7 +200,10 @@ namespace UnityEngine
         }
         static void Resume(Coroutine co)
         {
-            if (!co.routine.MoveNext()) { co.stopped = true; return; }
+            bool more;
+            try { more = co.routine.MoveNext(); }
+            catch (Exception e) { Report(co.owner, "coroutine", e); more = false; }
+            if (!more) { co.stopped = true; return; }
             co.wakeAt = co.routine.Current is WaitForSeconds w ? Now + w.seconds : Now + Frame / 2;
         }
 

@@ -310,7 +310,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float deltaTime => Engine.FrameTime;
+        public static float deltaTime => Engine.Frame;
         public static float realtimeSinceStartup => Engine.Now;
     }
 
