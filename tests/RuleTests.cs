@@ -118,11 +118,16 @@ public class RuleTests
             Mechanics.ScreenNumber = 1;
             mechanics.NPCSpawn();
             Assert.True(Mechanics.NPCSpawned);
-            Assert.NotNull(GameObject.FindGameObjectWithTag("NPC"));
+            GameObject passerBy = GameObject.FindGameObjectWithTag("NPC");
+            // Both Mechanics (camera and overlay) walk it 1 unit a step: 100 a second, x = 400 in 8 s.
+            GameScene.Run(1);
+            Assert.Equal(-300, passerBy.transform.localPosition.x, 0.5);
+            GameScene.Run(7.5f);
+            Assert.True(passerBy == null);
         }
         finally
         {
-            UnityEngine.Object.Destroy(GameObject.FindGameObjectWithTag("NPC"));
+            foreach (GameObject npc in GameObject.FindGameObjectsWithTag("NPC")) UnityEngine.Object.Destroy(npc);
             (Mechanics.NPCSpawned, GameManager.Claimed) = (false, false);
             GameScene.Run(0.1f);
         }
