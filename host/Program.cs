@@ -22,16 +22,16 @@ static class Program
             switch (parts[0])
             {
                 case "click":
-                    if (Engine.Click(arg)) Run(0.1);
+                    if (Engine.Click(arg)) Engine.Run(0.1);
                     else Console.WriteLine("nothing to click there: " + arg);
                     break;
                 case "swipe":
                     if (arg == "left") Engine.Drag(new Vector3(500, 500, 0), new Vector3(100, 500, 0));
                     else Engine.Drag(new Vector3(100, 500, 0), new Vector3(500, 500, 0));
-                    Run(0.1);
+                    Engine.Run(0.1);
                     break;
                 case "wait":
-                    Run(double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
+                    Engine.Run(double.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
                     break;
                 case "show":
                     GameObject found = Engine.Lookup(arg);
@@ -62,11 +62,6 @@ static class Program
                     break;
             }
         }
-    }
-
-    static void Run(double seconds)
-    {
-        for (int frames = (int)Math.Round(seconds / Engine.Frame); frames > 0; frames--) Engine.Step();
     }
 
     static string TextOf(GameObject go)

@@ -228,6 +228,11 @@ namespace UnityEngine
         }
 
         // ---- the frame ----
+        public static void Run(double seconds)
+        {
+            for (int frames = (int)Math.Round(seconds / Frame); frames > 0; frames--) Step();
+        }
+
         public static void Step()
         {
             foreach (var act in later.ToList()) { later.Remove(act); act(); }

@@ -11,12 +11,7 @@ public class GameScene
         Environment.SetEnvironmentVariable("GAME_SAVE_DIR", HostRun.NewSaveFolder());
         Scenes.Register();
         Engine.LoadNow("Game");
-        Run(1);
-    }
-
-    public static void Run(float seconds)
-    {
-        for (int frames = (int)Math.Round(seconds / Engine.Frame); frames > 0; frames--) Engine.Step();
+        Engine.Run(1);
     }
 }
 

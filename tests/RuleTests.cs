@@ -18,7 +18,7 @@ public class RuleTests
         string Offer(int id, bool goldPlay)
         {
             (Buttons.AdvertID, Income.GoldPlay) = (id, goldPlay);
-            GameScene.Run(0.1f);
+            Engine.Run(0.1f);
             return GameObject.Find("adtitle").GetComponent<Text>().text + " / " + GameObject.Find("adtext").GetComponent<Text>().text;
         }
         try
@@ -32,7 +32,7 @@ public class RuleTests
         finally
         {
             (Swipe.Adverts, Income.GoldPlay) = (false, false);
-            GameScene.Run(0.1f);
+            Engine.Run(0.1f);
         }
     }
 
@@ -41,7 +41,7 @@ public class RuleTests
     {
         float Watch(int id)
         {
-            GameScene.Run(0.1f);
+            Engine.Run(0.1f);
             float before = Income.Jewels;
             AdMob.id = id;
             Ads.ShowRewardBasedAd();
@@ -59,7 +59,7 @@ public class RuleTests
             Assert.True(Income.RoomMulti);
             GameManager.OfflineIncome = 100;
             Watch(6);
-            GameScene.Run(0.1f);
+            Engine.Run(0.1f);
             Assert.Equal(200, GameManager.OfflineIncome);
             Watch(1);
             Assert.Equal((2f, true), (Income.BaseMultiplier, GameManager.AdRan));
@@ -74,20 +74,20 @@ public class RuleTests
     [Fact]
     public void AFailedAdvertLoadIsRequestedAgain()
     {
-        GameScene.Run(0.1f);
+        Engine.Run(0.1f);
         RewardBasedVideoAd.LoadsFail = true;
         try
         {
             AdMob.id = 0;
             Ads.ShowRewardBasedAd();
-            GameScene.Run(0.1f);
+            Engine.Run(0.1f);
             Assert.False(RewardBasedVideoAd.Instance.IsLoaded());
         }
         finally
         {
             RewardBasedVideoAd.LoadsFail = false;
         }
-        GameScene.Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(RewardBasedVideoAd.Instance.IsLoaded());
     }
 
@@ -120,16 +120,16 @@ public class RuleTests
             Assert.True(Mechanics.NPCSpawned);
             GameObject passerBy = GameObject.FindGameObjectWithTag("NPC");
             // Both Mechanics (camera and overlay) walk it 1 unit a step: 100 a second, x = 400 in 8 s.
-            GameScene.Run(1);
+            Engine.Run(1);
             Assert.Equal(-300, passerBy.transform.localPosition.x, 0.5);
-            GameScene.Run(7.5f);
+            Engine.Run(7.5f);
             Assert.True(passerBy == null);
         }
         finally
         {
             foreach (GameObject npc in GameObject.FindGameObjectsWithTag("NPC")) UnityEngine.Object.Destroy(npc);
             (Mechanics.NPCSpawned, GameManager.Claimed) = (false, false);
-            GameScene.Run(0.1f);
+            Engine.Run(0.1f);
         }
     }
 
