@@ -1,7 +1,6 @@
 // The start: plays Unity's part for the game's scripts. It registers the scenes, loads the first
 // one and reads typed commands, one a line, from standard input.
 using System;
-using System.Linq;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
