@@ -2746,8 +2746,7 @@ public class Income : MonoBehaviour
             else
             {
                 Mechanics.DropCoins = true;
-                // Perk4 makes the beggar payout ten times larger. With Perk4, the popup shows the
-                // amount before the tenfold increase and starts no fade.
+                // Perk4 makes the beggar payout ten times larger.
                 if (Perk4 == false)
                 {
                     Mechanics.Currency += (decimal)(BeggarIncome * BaseMultiplier * RoomMultiplier);
@@ -2763,7 +2762,9 @@ public class Income : MonoBehaviour
                     Mechanics.Currency += (decimal)((BeggarIncome * BaseMultiplier * RoomMultiplier) * 10);
                     if (GameObject.Find("IncomeText"))
                     {
-                        GameObject.Find("IncomeText").GetComponent<Text>().text = "+" + BeggarIncome * BaseMultiplier * RoomMultiplier;
+                        GameObject.Find("IncomeText").GetComponent<Text>().color = new Color(1, 1, 1, 0);
+                        GameObject.Find("IncomeText").GetComponent<Text>().text = "+" + (BeggarIncome * BaseMultiplier * RoomMultiplier) * 10;
+                        StartCoroutine(Fade());
                     }
                 }
                 Mechanics.BeggarIncomes = true;

@@ -71,5 +71,9 @@ public class EarlyGameTests
         Assert.Equal(new[] { "51", "1", "3" }, HostRun.Shown(output, "Currency"));
         Assert.Contains("nothing to click there: BeggarsButton", output);
         Assert.Equal(new[] { "+2" }, HostRun.Shown(output, "IncomeText"));
+
+        // From level 4 (Perk4) the popup shows the tenfold payout.
+        output = HostRun.Play("wait 12.5\nshow IncomeText", HostRun.SaveFolder(d => { d.level = 4; d.beggars = 1; }));
+        Assert.Equal(new[] { "+10" }, HostRun.Shown(output, "IncomeText"));
     }
 }

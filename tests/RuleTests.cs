@@ -134,6 +134,21 @@ public class RuleTests
     }
 
     [Fact]
+    public void ATenfoldBeggarPayoutFadesItsPopupIn()
+    {
+        (Mechanics.ScreenNumber, Income.Beggars, Income.Perk4, Income.begtimer) = (1, 1, true, 0);
+        try
+        {
+            Engine.Run(1.3f);
+            Assert.Equal(1, GameObject.Find("IncomeText").GetComponent<Text>().color.a);
+        }
+        finally
+        {
+            (Income.Beggars, Income.Perk4) = (0, false);
+        }
+    }
+
+    [Fact]
     public void AnApprovedJewelPackAddsItsJewelsAndADeclinedOneNothing()
     {
         float before = Income.Jewels;
