@@ -2866,6 +2866,13 @@ public class Buttons : MonoBehaviour {
 
         if (ButtonName == "PlayButton" && Swipe.Loading == false)
         {
+            // As in the preloader, a GameManager left over from an earlier scene is removed before
+            // the game scene loads again.
+            if (GameObject.Find("GameManager") && (SceneManager.GetActiveScene().name == "Menu" || Income.Level < 5))
+            {
+                Destroy(GameObject.Find("GameManager"));
+            }
+
             if (SceneManager.GetActiveScene().name == "Menu")
             {
                 SceneManager.LoadScene("Game");
