@@ -48,6 +48,14 @@ public class AdMob : MonoBehaviour
         watched = false;
     }
 
+    // A destroyed AdMob stops hearing the shared ad object, so only the live one grants rewards.
+    public void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= this.HandleOnAdRewarded;
+        RewardBasedVideoAd.Instance.OnAdClosed -= this.HandleOnAdClosed;
+        RewardBasedVideoAd.Instance.OnAdFailedToLoad -= this.HandleOnAdFailedToLoad;
+    }
+
     public void OpenStore()
     {
         Application.OpenURL("Android Store Page" );

@@ -127,6 +127,7 @@ namespace UnityEngine
             if (go.destroyed) return;
             foreach (var t in go.transform.Children) Kill(t.gameObject);
             go.destroyed = true;
+            foreach (var mb in go.Components.OfType<MonoBehaviour>().Where(mb => mb.awoken).ToList()) Call(mb, "OnDestroy");
             go.RemoveComponents();
             Unregister(go);
         }

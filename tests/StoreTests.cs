@@ -9,7 +9,8 @@ public class StoreTests
     public void AdvertsAreOfferedWatchedForTheirRewardAndCoolDownWhenClosed()
     {
         string save = HostRun.SaveFolder(d => d.jewels = 10);
-        string output = HostRun.Play("wait 300\nshow Earn\nshow eadtext\nclick AdvertConfirmButton2\nshow Earn\nshow JewelsText\n"
+        // Game is loaded again first (PlayButton below level 5): the reward is still paid once.
+        string output = HostRun.Play("click MenuButton\nclick PlayButton\nwait 1\nwait 300\nshow Earn\nshow eadtext\nclick AdvertConfirmButton2\nshow Earn\nshow JewelsText\n"
             + "click AdvertButton\nshow AdvertUI\nshow adtitle\nclick AdvertConfirmButton\nshow AdvertUI\nclick AdvertButton\nclick CloseButton\nwait 1\nshow AdvertButton", save);
 
         Assert.Equal(new[] { "active", "inactive" }, HostRun.Shown(output, "Earn"));
