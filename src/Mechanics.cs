@@ -317,7 +317,8 @@ public class Mechanics : MonoBehaviour
         // Display format follows the digit count of ActiveCurrency. 16 or more digits caps it at
         // 10^15; the cap is lost next FixedUpdate when ActiveCurrency is recopied from Currency or
         // Currency2. Only the whole part is counted, so a fraction does not change the format.
-        if (decimal.Truncate(ActiveCurrency).ToString().Length >= 16) {
+        int Digits = decimal.Truncate(ActiveCurrency).ToString().Length;
+        if (Digits >= 16) {
             CurrencyText.text = "MAX COINS";
             ActiveCurrency = 1000000000000000;
         }
@@ -325,49 +326,49 @@ public class Mechanics : MonoBehaviour
         // 15 digits shows whole trillions, 14 one decimal, 13 two, keeping about three significant
         // figures; B, M and K follow the same pattern. Example: 12,345,678 has 8 digits and shows
         // 12.3M. The float cast keeps about 7 significant digits, enough for this display.
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 15) {
+        if (Digits == 15) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000000).ToString("F0") + "T";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 14) {
+        if (Digits == 14) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000000).ToString("F1") + "T";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 13) {
+        if (Digits == 13) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000000).ToString("F2") + "T";
         }
 
         
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 12) {
+        if (Digits == 12) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000).ToString("F0") + "B";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 11) {
+        if (Digits == 11) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000).ToString("F1") + "B";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 10) {
+        if (Digits == 10) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000000).ToString("F2") + "B";
         }
 
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 9) {
+        if (Digits == 9) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000).ToString("F0") + "M";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 8) {
+        if (Digits == 8) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000).ToString("F1") + "M";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 7) {
+        if (Digits == 7) {
             CurrencyText.text = ((float) ActiveCurrency / 1000000).ToString("F2") + "M";
         }
         
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 6) {
+        if (Digits == 6) {
             CurrencyText.text = ((float) ActiveCurrency / 1000).ToString("F0") + "K";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 5) {
+        if (Digits == 5) {
             CurrencyText.text = ((float) ActiveCurrency / 1000).ToString("F1") + "K";
         }
-        if (decimal.Truncate(ActiveCurrency).ToString().Length == 4) {
+        if (Digits == 4) {
             CurrencyText.text = ((float) ActiveCurrency / 1000).ToString("F2") + "K";
         }
 
 
-        if (decimal.Truncate(ActiveCurrency).ToString().Length < 4) {
+        if (Digits < 4) {
             CurrencyText.text = ((float) ActiveCurrency).ToString("F0");
         }
 
