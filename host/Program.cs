@@ -41,8 +41,7 @@ static class Program
                     foreach (GameObject go in Engine.Active)
                     {
                         string text = TextOf(go);
-                        bool clickable = go.GetComponent<BoxCollider2D>() is BoxCollider2D box && box.enabled;
-                        Console.WriteLine("  " + go.name + (text != null ? ": " + text : "") + (clickable ? "  [click]" : ""));
+                        Console.WriteLine("  " + go.name + (text != null ? ": " + text : "") + (Engine.Clickable(go) ? "  [click]" : ""));
                     }
                     break;
                 case "pause":

@@ -159,7 +159,8 @@ namespace UnityEngine
             string fault = mb.GetType().Name + "." + name + " on " + mb.gameObject.name + ": " + e.GetType().Name + " " + e.StackTrace?.Split('\n')[0].Trim();
             if (faults.Add(fault)) Console.WriteLine("error: " + fault);
         }
-        static bool Runs(MonoBehaviour mb) => mb.started && !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy;
+        static bool Enabled(MonoBehaviour mb) => !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy;
+        static bool Runs(MonoBehaviour mb) => mb.started && Enabled(mb);
 
         // Sends a message (OnApplicationPause, OnApplicationFocus, OnApplicationQuit) to every running behaviour.
         public static void Broadcast(string message, object arg)
@@ -168,9 +169,10 @@ namespace UnityEngine
         }
 
         // A click reaches an active object that has an enabled BoxCollider2D: OnMouseDown, then OnMouseUp.
+        public static bool Clickable(GameObject o) => o.activeInHierarchy && o.GetComponent<BoxCollider2D>() is BoxCollider2D box && box.enabled;
         public static bool Click(string name)
         {
-            GameObject target = Live(byName, name).FirstOrDefault(o => o.activeInHierarchy && o.GetComponent<BoxCollider2D>() is BoxCollider2D box && box.enabled);
+            GameObject target = Live(byName, name).FirstOrDefault(Clickable);
             if (target == null) return false;
             var scripts = target.Components.OfType<MonoBehaviour>().ToList();
             foreach (var mb in scripts) Call(mb, "OnMouseDown");
@@ -239,7 +241,7 @@ namespace UnityEngine
             foreach (var act in later.ToList()) { later.Remove(act); act(); }
             var list = behaviours.ToList();
             // Every behaviour active as the frame begins gets its Start, even if an earlier Start hides it.
-            foreach (var mb in list.Where(mb => mb.awoken && !mb.started && !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy).ToList())
+            foreach (var mb in list.Where(mb => mb.awoken && !mb.started && Enabled(mb)).ToList())
             {
                 mb.started = true;
                 Call(mb, "Start");
