@@ -95,16 +95,18 @@ public class MenuTests
     [Fact]
     public void PlayAndConverterButtonsLoadTheirScenes()
     {
+        // Each load of Game from PlayButton leaves one GameManager running: counted in the `look` of Game.
+        int Managers(string run) =>
+            Regex.Matches(Regex.Match(run, "^scene Game\n(  .*\n)*", RegexOptions.Multiline).Value, "^  GameManager$", RegexOptions.Multiline).Count;
+
         string output = HostRun.Play("click MenuButton\nclick PlayButton\nwait 1\nlook\nclick MenuButton\nclick ConverterButton\nwait 1\nlook", HostRun.SaveFolder(d => { }));
         Assert.Equal(2, output.Split("music: Elevator Music plays").Length - 1);
         Assert.Contains("scene Converter", output);
-        string games = Regex.Match(output, "^scene Game\n(  .*\n)*", RegexOptions.Multiline).Value;
+        Assert.Equal(1, Managers(output));
 
         output = HostRun.Play("click MenuButton\nclick PlayButton\nwait 1\nlook\nclick PlayButton\nwait 1\nshow Level Debug\nlook", HostRun.SaveFolder(d => d.level = 5));
         Assert.Contains("scene Menu", output);
         Assert.Equal(new[] { "Level 5" }, HostRun.Shown(output, "Level Debug"));
-        // Each load of Game from PlayButton leaves one GameManager running.
-        games += Regex.Match(output, "^scene Game\n(  .*\n)*", RegexOptions.Multiline).Value;
-        Assert.Equal(2, Regex.Matches(games, "^  GameManager$", RegexOptions.Multiline).Count);
+        Assert.Equal(1, Managers(output));
     }
 }
