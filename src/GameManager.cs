@@ -107,7 +107,7 @@ public class GameManager : MonoBehaviour {
 		Income.OfficePrice = SaveFiles.sf.officeprice;
 		Income.HQPrice = SaveFiles.sf.hqprice;
 
-		Income.TotalIncomePerSecond = Income.BeggarIncome + Income.BasementIncome + Income.ApartmentIncome + Income.OfficeIncome + Income.HQIncome * Income.Multiplier;
+		Income.TotalIncomePerSecond = (Income.BeggarIncome + Income.BasementIncome + Income.ApartmentIncome + Income.OfficeIncome + Income.HQIncome) * Income.Multiplier;
 		Income.Achievement1 = SaveFiles.sf.Achievement1;
 		Income.Achievement2 = SaveFiles.sf.Achievement2;
 		Income.Achievement3 = SaveFiles.sf.Achievement3;
@@ -201,7 +201,7 @@ public class GameManager : MonoBehaviour {
 			Buttons.Claimed = false;
 		}
 		else if (SaveFiles.sf.HasPlayed){
-			Income.TotalIncomePerSecond = Income.BeggarIncome + Income.BasementIncome + Income.ApartmentIncome + Income.OfficeIncome + Income.HQIncome * Income.BaseMultiplier;
+			Income.TotalIncomePerSecond = (Income.BeggarIncome + Income.BasementIncome + Income.ApartmentIncome + Income.OfficeIncome + Income.HQIncome) * Income.BaseMultiplier;
 			Now = DateTime.Now;
 			// TimeGap is fixed here for the whole session. The offline text later reads its Hours
 			// and Minutes, so those do not grow while the game stays open.
@@ -263,38 +263,38 @@ public class GameManager : MonoBehaviour {
 			OfflineIncomeText.GetComponent<Text>().text = "You were offline for\n" + timeText + "\n\nwhich earned you";
 		}
 		if (OfflineIncomeTextValue.enabled == true){
-			// Picks the suffix from the character length of the default float string, three
-			// lengths per unit. Example: 12345 is "12345", length 5, so it shows 12.345 with F1 as
-			// "12.3K". 999 has length 3 and shows as "999".
-			if (OfflineIncome.ToString().Length >= 15){OI1 = (OfflineIncome / 1000000000000f).ToString("F0") + "T" + "\n";}
-			if (OfflineIncome.ToString().Length == 14){OI1 = (OfflineIncome / 1000000000000f).ToString("F1") + "T" + "\n";}
-			if (OfflineIncome.ToString().Length == 13){OI1 = (OfflineIncome / 1000000000000f).ToString("F2") + "T" + "\n";}
-			if (OfflineIncome.ToString().Length == 12){OI1 = (OfflineIncome / 1000000000f).ToString("F0") + "B" + "\n";}
-			if (OfflineIncome.ToString().Length == 11){OI1 = (OfflineIncome / 1000000000f).ToString("F1") + "B" + "\n";}
-			if (OfflineIncome.ToString().Length == 10){OI1 = (OfflineIncome / 1000000000f).ToString("F2") + "B" + "\n";}
-			if (OfflineIncome.ToString().Length == 9){OI1 = (OfflineIncome / 1000000f).ToString("F0") + "M" + "\n";}
-			if (OfflineIncome.ToString().Length == 8){OI1 = (OfflineIncome / 1000000f).ToString("F1") + "M" + "\n";}
-			if (OfflineIncome.ToString().Length == 7){OI1 = (OfflineIncome / 1000000f).ToString("F2") + "M" + "\n";}
-			if (OfflineIncome.ToString().Length == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
-			if (OfflineIncome.ToString().Length == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
-			if (OfflineIncome.ToString().Length == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
-			if (OfflineIncome.ToString().Length < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
+			// Picks the suffix from the digit count of the amount written out in full (F0, never
+			// in exponent form), three counts per unit. Example: 12345 has 5 digits, so it shows
+			// 12.345 with F1 as "12.3K". 999 has 3 digits and shows as "999".
+			if (OfflineIncome.ToString("F0").Length >= 15){OI1 = (OfflineIncome / 1000000000000f).ToString("F0") + "T" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 14){OI1 = (OfflineIncome / 1000000000000f).ToString("F1") + "T" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 13){OI1 = (OfflineIncome / 1000000000000f).ToString("F2") + "T" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 12){OI1 = (OfflineIncome / 1000000000f).ToString("F0") + "B" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 11){OI1 = (OfflineIncome / 1000000000f).ToString("F1") + "B" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 10){OI1 = (OfflineIncome / 1000000000f).ToString("F2") + "B" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 9){OI1 = (OfflineIncome / 1000000f).ToString("F0") + "M" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 8){OI1 = (OfflineIncome / 1000000f).ToString("F1") + "M" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 7){OI1 = (OfflineIncome / 1000000f).ToString("F2") + "M" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
+			if (OfflineIncome.ToString("F0").Length == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
+			if (OfflineIncome.ToString("F0").Length < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
 
 			// Same shortening for the second currency. It has no trailing newline, because it is
 			// the last line of the value text.
-			if (OfflineIncome2.ToString().Length >= 15){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F0") + "T";}
-			if (OfflineIncome2.ToString().Length == 14){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F1") + "T";}
-			if (OfflineIncome2.ToString().Length == 13){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F2") + "T";}
-			if (OfflineIncome2.ToString().Length == 12){OI2 = (OfflineIncome2 / 1000000000f).ToString("F0") + "B";}
-			if (OfflineIncome2.ToString().Length == 11){OI2 = (OfflineIncome2 / 1000000000f).ToString("F1") + "B";}
-			if (OfflineIncome2.ToString().Length == 10){OI2 = (OfflineIncome2 / 1000000000f).ToString("F2") + "B";}
-			if (OfflineIncome2.ToString().Length == 9){OI2 = (OfflineIncome2 / 1000000f).ToString("F0") + "M";}
-			if (OfflineIncome2.ToString().Length == 8){OI2 = (OfflineIncome2 / 1000000f).ToString("F1") + "M";}
-			if (OfflineIncome2.ToString().Length == 7){OI2 = (OfflineIncome2 / 1000000f).ToString("F2") + "M";}
-			if (OfflineIncome2.ToString().Length == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
-			if (OfflineIncome2.ToString().Length == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
-			if (OfflineIncome2.ToString().Length == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
-			if (OfflineIncome2.ToString().Length < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
+			if (OfflineIncome2.ToString("F0").Length >= 15){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F0") + "T";}
+			if (OfflineIncome2.ToString("F0").Length == 14){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F1") + "T";}
+			if (OfflineIncome2.ToString("F0").Length == 13){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F2") + "T";}
+			if (OfflineIncome2.ToString("F0").Length == 12){OI2 = (OfflineIncome2 / 1000000000f).ToString("F0") + "B";}
+			if (OfflineIncome2.ToString("F0").Length == 11){OI2 = (OfflineIncome2 / 1000000000f).ToString("F1") + "B";}
+			if (OfflineIncome2.ToString("F0").Length == 10){OI2 = (OfflineIncome2 / 1000000000f).ToString("F2") + "B";}
+			if (OfflineIncome2.ToString("F0").Length == 9){OI2 = (OfflineIncome2 / 1000000f).ToString("F0") + "M";}
+			if (OfflineIncome2.ToString("F0").Length == 8){OI2 = (OfflineIncome2 / 1000000f).ToString("F1") + "M";}
+			if (OfflineIncome2.ToString("F0").Length == 7){OI2 = (OfflineIncome2 / 1000000f).ToString("F2") + "M";}
+			if (OfflineIncome2.ToString("F0").Length == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
+			if (OfflineIncome2.ToString("F0").Length == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
+			if (OfflineIncome2.ToString("F0").Length == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
+			if (OfflineIncome2.ToString("F0").Length < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
 
 			OfflineIncomeTextValue.GetComponent<Text>().text = OI1 + "" + OI2;
 		}
@@ -306,13 +306,15 @@ public class GameManager : MonoBehaviour {
 			OnlineIncome = true;
 		}
 		// Credits exactly one day of room income (rooms 5 to 8) to the second currency. The flag
-		// is cleared first, so it can only pay once per trigger.
+		// is cleared first, so it can only pay once per trigger, and the paid amount is cleared
+		// after, so no claim pays it again and the next day change is seen.
 		if (OnlineIncome == true){
 			OnlineIncome = false;
 			OfflineIncome2 = (Income.Room5Income + Income.Room6Income + Income.Room7Income + Income.Room8Income) * 1f;
 			print("New Day, Current #2: " + Mechanics.Currency2 + ", Online Income: " + OfflineIncome2);
 			Mechanics.Currency2 += (decimal)OfflineIncome2;
 			print("New #2: " + Mechanics.Currency2);
+			OfflineIncome2 = 0f;
 		}
 		// One-shot doubling of the pending offline amounts, consumed on the tick after the flag is
 		// set. The text here is the raw unshortened values, which replaces the K/M/B form until
@@ -944,35 +946,35 @@ public class GameManager : MonoBehaviour {
 			OfflineIncomeText.text = "You were offline for\n" + timeText + "\n\nwhich earned you";
 			// A zero amount shows as "0", on its own line like the shortened form.
 			if (OfflineIncome >= 1){
-				if (OfflineIncome.ToString().Length >= 15){OI1 = (OfflineIncome / 1000000000000).ToString("F0") + "T" + "\n";}
-				if (OfflineIncome.ToString().Length == 14){OI1 = (OfflineIncome / 1000000000000).ToString("F1") + "T" + "\n";}
-				if (OfflineIncome.ToString().Length == 13){OI1 = (OfflineIncome / 1000000000000).ToString("F2") + "T" + "\n";}
-				if (OfflineIncome.ToString().Length == 12){OI1 = (OfflineIncome / 1000000000).ToString("F0") + "B" + "\n";}
-				if (OfflineIncome.ToString().Length == 11){OI1 = (OfflineIncome / 1000000000).ToString("F1") + "B" + "\n";}
-				if (OfflineIncome.ToString().Length == 10){OI1 = (OfflineIncome / 1000000000).ToString("F2") + "B" + "\n";}
-				if (OfflineIncome.ToString().Length == 9){OI1 = (OfflineIncome / 1000000).ToString("F0") + "M" + "\n";}
-				if (OfflineIncome.ToString().Length == 8){OI1 = (OfflineIncome / 1000000).ToString("F1") + "M" + "\n";}
-				if (OfflineIncome.ToString().Length == 7){OI1 = (OfflineIncome / 1000000).ToString("F2") + "M" + "\n";}
-				if (OfflineIncome.ToString().Length == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
-				if (OfflineIncome.ToString().Length == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
-				if (OfflineIncome.ToString().Length == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
-				if (OfflineIncome.ToString().Length < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
+				if (OfflineIncome.ToString("F0").Length >= 15){OI1 = (OfflineIncome / 1000000000000).ToString("F0") + "T" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 14){OI1 = (OfflineIncome / 1000000000000).ToString("F1") + "T" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 13){OI1 = (OfflineIncome / 1000000000000).ToString("F2") + "T" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 12){OI1 = (OfflineIncome / 1000000000).ToString("F0") + "B" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 11){OI1 = (OfflineIncome / 1000000000).ToString("F1") + "B" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 10){OI1 = (OfflineIncome / 1000000000).ToString("F2") + "B" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 9){OI1 = (OfflineIncome / 1000000).ToString("F0") + "M" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 8){OI1 = (OfflineIncome / 1000000).ToString("F1") + "M" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 7){OI1 = (OfflineIncome / 1000000).ToString("F2") + "M" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
+				if (OfflineIncome.ToString("F0").Length == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
+				if (OfflineIncome.ToString("F0").Length < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
 			}
 			else {OI1 = "0" + "\n";}
 			if (OfflineIncome2 >= 1){
-				if (OfflineIncome2.ToString().Length >= 15){OI2 = (OfflineIncome2 / 1000000000000).ToString("F0") + "T";}
-				if (OfflineIncome2.ToString().Length == 14){OI2 = (OfflineIncome2 / 1000000000000).ToString("F1") + "T";}
-				if (OfflineIncome2.ToString().Length == 13){OI2 = (OfflineIncome2 / 1000000000000).ToString("F2") + "T";}
-				if (OfflineIncome2.ToString().Length == 12){OI2 = (OfflineIncome2 / 1000000000).ToString("F0") + "B";}
-				if (OfflineIncome2.ToString().Length == 11){OI2 = (OfflineIncome2 / 1000000000).ToString("F1") + "B";}
-				if (OfflineIncome2.ToString().Length == 10){OI2 = (OfflineIncome2 / 1000000000).ToString("F2") + "B";}
-				if (OfflineIncome2.ToString().Length == 9){OI2 = (OfflineIncome2 / 1000000).ToString("F0") + "M";}
-				if (OfflineIncome2.ToString().Length == 8){OI2 = (OfflineIncome2 / 1000000).ToString("F1") + "M";}
-				if (OfflineIncome2.ToString().Length == 7){OI2 = (OfflineIncome2 / 1000000).ToString("F2") + "M";}
-				if (OfflineIncome2.ToString().Length == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
-				if (OfflineIncome2.ToString().Length == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
-				if (OfflineIncome2.ToString().Length == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
-				if (OfflineIncome2.ToString().Length < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
+				if (OfflineIncome2.ToString("F0").Length >= 15){OI2 = (OfflineIncome2 / 1000000000000).ToString("F0") + "T";}
+				if (OfflineIncome2.ToString("F0").Length == 14){OI2 = (OfflineIncome2 / 1000000000000).ToString("F1") + "T";}
+				if (OfflineIncome2.ToString("F0").Length == 13){OI2 = (OfflineIncome2 / 1000000000000).ToString("F2") + "T";}
+				if (OfflineIncome2.ToString("F0").Length == 12){OI2 = (OfflineIncome2 / 1000000000).ToString("F0") + "B";}
+				if (OfflineIncome2.ToString("F0").Length == 11){OI2 = (OfflineIncome2 / 1000000000).ToString("F1") + "B";}
+				if (OfflineIncome2.ToString("F0").Length == 10){OI2 = (OfflineIncome2 / 1000000000).ToString("F2") + "B";}
+				if (OfflineIncome2.ToString("F0").Length == 9){OI2 = (OfflineIncome2 / 1000000).ToString("F0") + "M";}
+				if (OfflineIncome2.ToString("F0").Length == 8){OI2 = (OfflineIncome2 / 1000000).ToString("F1") + "M";}
+				if (OfflineIncome2.ToString("F0").Length == 7){OI2 = (OfflineIncome2 / 1000000).ToString("F2") + "M";}
+				if (OfflineIncome2.ToString("F0").Length == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
+				if (OfflineIncome2.ToString("F0").Length == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
+				if (OfflineIncome2.ToString("F0").Length == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
+				if (OfflineIncome2.ToString("F0").Length < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
 			}
 			else {OI2 = "0";}
 			OfflineIncomeTextValue.GetComponent<Text>().text = OI1 + "" + OI2;

@@ -382,7 +382,7 @@ public class Income : MonoBehaviour
         {
             ApartmentPrice = 6000;
 
-            ApartmentIncome = 300;
+            ApartmentIncome = 18;
             apartmenttimertotal = 2.5f;
         }
         if (Apartment == 4)
@@ -513,7 +513,7 @@ public class Income : MonoBehaviour
             OfficePrice = 1e+18f;
 
 
-            OfficeIncome = 20000;
+            OfficeIncome = 300;
             officetimertotal = 3f;
         }
         if (HQ == 0)

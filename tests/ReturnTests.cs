@@ -17,6 +17,14 @@ public class ReturnTests
         Assert.Equal(new[] { "You were offline for\\n2 Hours, 5 Minutes\\n\\nwhich earned you" }, HostRun.Shown(output, "OfflineEarningsText"));
         Assert.Equal(new[] { "4.32K\\n0" }, HostRun.Shown(output, "OfflineEarningsValuesText"));
         Assert.Equal(new[] { "4.43K" }, HostRun.Shown(output, "Currency"));
+
+        // Ten minutes of an apartment at tier 3, between tiers 2 and 4: (12 + 42 + 43.2) * 10.
+        output = HostRun.Play("show OfflineEarningsValuesText", HostRun.SaveFolder(d => { d.beggars = 3; d.basement = 10; d.apartment = 3; d.LastPlayed = DateTime.Now.AddMinutes(-10); }));
+        Assert.Equal(new[] { "972\\n0" }, HostRun.Shown(output, "OfflineEarningsValuesText"));
+
+        // 300 days of every building at tier 10 earn over a billion, shortened by their digits.
+        output = HostRun.Play("show OfflineEarningsValuesText", HostRun.SaveFolder(d => { d.beggars = 3; d.basement = 10; d.apartment = 10; d.office = 10; d.hq = 10; d.LastPlayed = DateTime.Now.AddDays(-300); }));
+        Assert.Equal(new[] { "1.29B\\n0" }, HostRun.Shown(output, "OfflineEarningsValuesText"));
     }
 
     [Fact]

@@ -107,6 +107,27 @@ public class RuleTests
     }
 
     [Fact]
+    public void EachDayChangeWhileOpenPaysTheBadgeRoomsOnce()
+    {
+        decimal before = Mechanics.Currency2;
+        Income.Room5 = 1;
+        try
+        {
+            Engine.Run(0.1f);
+            GameManager.LastPlayed = DateTime.Now.AddDays(-1);
+            Engine.Run(0.1f);
+            GameObject.Find("GameManager").GetComponent<GameManager>().GrantOfflineIncome();
+            GameManager.LastPlayed = DateTime.Now.AddDays(-1);
+            Engine.Run(0.1f);
+            Assert.Equal(2, Mechanics.Currency2 - before);
+        }
+        finally
+        {
+            (Income.Room5, Mechanics.Currency2, GameManager.OfflineIncome2) = (0, before, 0);
+        }
+    }
+
+    [Fact]
     public void APasserByRollBlockedOffTheMainScreenLeavesLaterOnesFree()
     {
         Mechanics mechanics = GameObject.Find("Main Camera").GetComponent<Mechanics>();
