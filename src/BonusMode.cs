@@ -56,10 +56,11 @@ public class BonusMode : MonoBehaviour
         if (Buttons.MiniGameOpen)
         {
             // Starts a round only while the minigame is open and no round is running or finished,
-            // so the timer starts only once per round.
+            // so the timer starts only once per round, and each round counts from no points.
             if (!Playing && !GameOverBool)
             {
                 TimeLeft = 15f;
+                Points = 0;
                 StartCoroutine(Timer());
             }
         }
@@ -122,9 +123,12 @@ public class BonusMode : MonoBehaviour
 
     IEnumerator Fin()
     {
-        // Keeps the result on screen for one second before the round closes.
+        // Keeps the result on screen for one second before the round closes. The round is then
+        // over, so the next opening of the minigame starts a new one.
         yield return new WaitForSeconds(1f);
         Playing = false;
+        GameOverBool = false;
+        Buttons.MiniGameOpen = false;
         Buttons.CloseMiniGame = true;
     }
 

@@ -128,6 +128,36 @@ public class RuleTests
     }
 
     [Fact]
+    public void ADayLaterTheMiniGamePlaysANewRoundFromNoPoints()
+    {
+        GameObject miniGame = Engine.Lookup("MiniGameUI");
+        BonusMode bonus = Engine.Lookup("BonusMode").GetComponent<BonusMode>();
+        decimal before = Mechanics.Currency2;
+        void Open()
+        {
+            Buttons.MiniGameOpen = true;
+            miniGame.SetActive(true);
+        }
+        try
+        {
+            Open();
+            Engine.Run(1);
+            bonus.Up();
+            Engine.Run(16.5f);
+            Assert.Equal((false, 1m), (Buttons.MiniGameOpen, Mechanics.Currency2 - before));
+            Open();
+            Engine.Run(16.5f);
+            Assert.Equal((false, 1m), (Buttons.MiniGameOpen, Mechanics.Currency2 - before));
+        }
+        finally
+        {
+            foreach (GameObject item in GameObject.FindGameObjectsWithTag("Collect")) UnityEngine.Object.Destroy(item);
+            (Buttons.MiniGameOpen, Mechanics.Currency2, GameManager.BonusMode) = (false, before, DateTime.MinValue);
+            Engine.Run(0.1f);
+        }
+    }
+
+    [Fact]
     public void APasserByRollBlockedOffTheMainScreenLeavesLaterOnesFree()
     {
         Mechanics mechanics = GameObject.Find("Main Camera").GetComponent<Mechanics>();
