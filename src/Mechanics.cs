@@ -135,7 +135,7 @@ public class Mechanics : MonoBehaviour
                 // Currency, not Currency2.
                 if (GameManager.RoomOpen == 2) {
                     GameManager.RoomOpen = 1;
-                    ActiveCurrency = 1;
+                    ActiveCurrency = Currency;
                     GameObject.Find("Currency").GetComponent<Text>().color = new Color32(235, 228, 106, 255);
                 }
 
@@ -239,6 +239,11 @@ public class Mechanics : MonoBehaviour
             ActiveCurrency = Currency2;
         }
 
+        // Only the camera's instance walks pennies and passers-by and rolls for a spawn, so each
+        // moves once a step and the roll is made once.
+        if (gameObject.name != "Main Camera") {
+            return;
+        }
 
         // Upper bound is exclusive: 1 in 2499 chance per fixed step to request an NPC.
         int SpawnChance = Random.Range(1,2500);
@@ -424,7 +429,7 @@ public class Mechanics : MonoBehaviour
         }
 
 
-        if (GameObject.FindGameObjectWithTag("PennyOne") == true) {
+        if (gameObject.name == "Main Camera" && GameObject.FindGameObjectWithTag("PennyOne") == true) {
             if (Buttons.Cutscene == true) {
                 Destroy(GameObject.FindGameObjectWithTag("PennyOne"));
             }
@@ -456,7 +461,7 @@ public class Mechanics : MonoBehaviour
             }
         }
 
-        if (GameObject.FindGameObjectWithTag("PennyTwo") == true) {
+        if (gameObject.name == "Main Camera" && GameObject.FindGameObjectWithTag("PennyTwo") == true) {
             if (Buttons.Cutscene == true) {
                 Destroy(GameObject.FindGameObjectWithTag("PennyTwo"));
             }

@@ -36,7 +36,8 @@ public class MenuTests
     {
         string taps = string.Concat(Enumerable.Range(1, 6).Select(n => "click NPC" + n + "(Clone)\n"));
         string save = HostRun.SaveFolder(d => { d.level = 2; d.coins = 50; });
-        string output = HostRun.Play(HostRun.Repeat("wait 2\n" + taps.TrimEnd(), 100) + "show Currency\nshow JewelsText", save);
+        // One roll in 2499 a step: 400 s make a passer-by all but certain.
+        string output = HostRun.Play(HostRun.Repeat("wait 2\n" + taps.TrimEnd(), 200) + "show Currency\nshow JewelsText", save);
 
         Assert.True(float.Parse(HostRun.Shown(output, "Currency")[0]) > 50 || HostRun.Shown(output, "JewelsText")[0] != "0", output);
     }

@@ -170,10 +170,10 @@ public class RuleTests
             mechanics.NPCSpawn();
             Assert.True(Mechanics.NPCSpawned);
             GameObject passerBy = GameObject.FindGameObjectWithTag("NPC");
-            // Both Mechanics (camera and overlay) walk it 1 unit a step: 100 a second, x = 400 in 8 s.
+            // Only the camera's Mechanics walks it, 1 unit a step: 50 a second, x = 400 in 16 s.
             Engine.Run(1);
-            Assert.Equal(-300, passerBy.transform.localPosition.x, 0.5);
-            Engine.Run(7.5f);
+            Assert.Equal(-350, passerBy.transform.localPosition.x, 0.5);
+            Engine.Run(15.5f);
             Assert.True(passerBy == null);
         }
         finally
