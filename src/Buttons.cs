@@ -659,12 +659,12 @@ public class Buttons : MonoBehaviour {
                 {
                     // The bar frame is the loading percentage divided by 10. Example: i = 47 gives
                     // frame 5, so the sprite array needs at least 11 frames to cover 0 to 100.
-                    LoadingBar.GetComponent<Image>().sprite = LoadingBarArray[(int)System.Math.Round(i / 10, 10)];
+                    LoadingBar.GetComponent<Image>().sprite = LoadingBarArray[(int)System.Math.Round(i / 10)];
                 }
 
                 if (LoadingBarText != null)
                 {
-                    LoadingBarText.GetComponent<TextMeshProUGUI>().text = i.ToString("N0") + "i work%";
+                    LoadingBarText.GetComponent<TextMeshProUGUI>().text = i.ToString("N0") + "%";
                 }
             }
             else
