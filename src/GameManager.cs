@@ -266,35 +266,37 @@ public class GameManager : MonoBehaviour {
 			// Picks the suffix from the digit count of the amount written out in full (F0, never
 			// in exponent form), three counts per unit. Example: 12345 has 5 digits, so it shows
 			// 12.345 with F1 as "12.3K". 999 has 3 digits and shows as "999".
-			if (OfflineIncome.ToString("F0").Length >= 15){OI1 = (OfflineIncome / 1000000000000f).ToString("F0") + "T" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 14){OI1 = (OfflineIncome / 1000000000000f).ToString("F1") + "T" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 13){OI1 = (OfflineIncome / 1000000000000f).ToString("F2") + "T" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 12){OI1 = (OfflineIncome / 1000000000f).ToString("F0") + "B" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 11){OI1 = (OfflineIncome / 1000000000f).ToString("F1") + "B" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 10){OI1 = (OfflineIncome / 1000000000f).ToString("F2") + "B" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 9){OI1 = (OfflineIncome / 1000000f).ToString("F0") + "M" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 8){OI1 = (OfflineIncome / 1000000f).ToString("F1") + "M" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 7){OI1 = (OfflineIncome / 1000000f).ToString("F2") + "M" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
-			if (OfflineIncome.ToString("F0").Length == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
-			if (OfflineIncome.ToString("F0").Length < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
+			int Digits1 = OfflineIncome.ToString("F0").Length;
+			int Digits2 = OfflineIncome2.ToString("F0").Length;
+			if (Digits1 >= 15){OI1 = (OfflineIncome / 1000000000000f).ToString("F0") + "T" + "\n";}
+			if (Digits1 == 14){OI1 = (OfflineIncome / 1000000000000f).ToString("F1") + "T" + "\n";}
+			if (Digits1 == 13){OI1 = (OfflineIncome / 1000000000000f).ToString("F2") + "T" + "\n";}
+			if (Digits1 == 12){OI1 = (OfflineIncome / 1000000000f).ToString("F0") + "B" + "\n";}
+			if (Digits1 == 11){OI1 = (OfflineIncome / 1000000000f).ToString("F1") + "B" + "\n";}
+			if (Digits1 == 10){OI1 = (OfflineIncome / 1000000000f).ToString("F2") + "B" + "\n";}
+			if (Digits1 == 9){OI1 = (OfflineIncome / 1000000f).ToString("F0") + "M" + "\n";}
+			if (Digits1 == 8){OI1 = (OfflineIncome / 1000000f).ToString("F1") + "M" + "\n";}
+			if (Digits1 == 7){OI1 = (OfflineIncome / 1000000f).ToString("F2") + "M" + "\n";}
+			if (Digits1 == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
+			if (Digits1 == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
+			if (Digits1 == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
+			if (Digits1 < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
 
 			// Same shortening for the second currency. It has no trailing newline, because it is
 			// the last line of the value text.
-			if (OfflineIncome2.ToString("F0").Length >= 15){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F0") + "T";}
-			if (OfflineIncome2.ToString("F0").Length == 14){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F1") + "T";}
-			if (OfflineIncome2.ToString("F0").Length == 13){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F2") + "T";}
-			if (OfflineIncome2.ToString("F0").Length == 12){OI2 = (OfflineIncome2 / 1000000000f).ToString("F0") + "B";}
-			if (OfflineIncome2.ToString("F0").Length == 11){OI2 = (OfflineIncome2 / 1000000000f).ToString("F1") + "B";}
-			if (OfflineIncome2.ToString("F0").Length == 10){OI2 = (OfflineIncome2 / 1000000000f).ToString("F2") + "B";}
-			if (OfflineIncome2.ToString("F0").Length == 9){OI2 = (OfflineIncome2 / 1000000f).ToString("F0") + "M";}
-			if (OfflineIncome2.ToString("F0").Length == 8){OI2 = (OfflineIncome2 / 1000000f).ToString("F1") + "M";}
-			if (OfflineIncome2.ToString("F0").Length == 7){OI2 = (OfflineIncome2 / 1000000f).ToString("F2") + "M";}
-			if (OfflineIncome2.ToString("F0").Length == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
-			if (OfflineIncome2.ToString("F0").Length == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
-			if (OfflineIncome2.ToString("F0").Length == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
-			if (OfflineIncome2.ToString("F0").Length < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
+			if (Digits2 >= 15){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F0") + "T";}
+			if (Digits2 == 14){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F1") + "T";}
+			if (Digits2 == 13){OI2 = (OfflineIncome2 / 1000000000000f).ToString("F2") + "T";}
+			if (Digits2 == 12){OI2 = (OfflineIncome2 / 1000000000f).ToString("F0") + "B";}
+			if (Digits2 == 11){OI2 = (OfflineIncome2 / 1000000000f).ToString("F1") + "B";}
+			if (Digits2 == 10){OI2 = (OfflineIncome2 / 1000000000f).ToString("F2") + "B";}
+			if (Digits2 == 9){OI2 = (OfflineIncome2 / 1000000f).ToString("F0") + "M";}
+			if (Digits2 == 8){OI2 = (OfflineIncome2 / 1000000f).ToString("F1") + "M";}
+			if (Digits2 == 7){OI2 = (OfflineIncome2 / 1000000f).ToString("F2") + "M";}
+			if (Digits2 == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
+			if (Digits2 == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
+			if (Digits2 == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
+			if (Digits2 < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
 
 			OfflineIncomeTextValue.GetComponent<Text>().text = OI1 + "" + OI2;
 		}
@@ -946,35 +948,37 @@ public class GameManager : MonoBehaviour {
 			OfflineIncomeText.text = "You were offline for\n" + timeText + "\n\nwhich earned you";
 			// A zero amount shows as "0", on its own line like the shortened form.
 			if (OfflineIncome >= 1){
-				if (OfflineIncome.ToString("F0").Length >= 15){OI1 = (OfflineIncome / 1000000000000).ToString("F0") + "T" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 14){OI1 = (OfflineIncome / 1000000000000).ToString("F1") + "T" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 13){OI1 = (OfflineIncome / 1000000000000).ToString("F2") + "T" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 12){OI1 = (OfflineIncome / 1000000000).ToString("F0") + "B" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 11){OI1 = (OfflineIncome / 1000000000).ToString("F1") + "B" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 10){OI1 = (OfflineIncome / 1000000000).ToString("F2") + "B" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 9){OI1 = (OfflineIncome / 1000000).ToString("F0") + "M" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 8){OI1 = (OfflineIncome / 1000000).ToString("F1") + "M" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 7){OI1 = (OfflineIncome / 1000000).ToString("F2") + "M" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
-				if (OfflineIncome.ToString("F0").Length == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
-				if (OfflineIncome.ToString("F0").Length < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
+				int Digits1 = OfflineIncome.ToString("F0").Length;
+				if (Digits1 >= 15){OI1 = (OfflineIncome / 1000000000000).ToString("F0") + "T" + "\n";}
+				if (Digits1 == 14){OI1 = (OfflineIncome / 1000000000000).ToString("F1") + "T" + "\n";}
+				if (Digits1 == 13){OI1 = (OfflineIncome / 1000000000000).ToString("F2") + "T" + "\n";}
+				if (Digits1 == 12){OI1 = (OfflineIncome / 1000000000).ToString("F0") + "B" + "\n";}
+				if (Digits1 == 11){OI1 = (OfflineIncome / 1000000000).ToString("F1") + "B" + "\n";}
+				if (Digits1 == 10){OI1 = (OfflineIncome / 1000000000).ToString("F2") + "B" + "\n";}
+				if (Digits1 == 9){OI1 = (OfflineIncome / 1000000).ToString("F0") + "M" + "\n";}
+				if (Digits1 == 8){OI1 = (OfflineIncome / 1000000).ToString("F1") + "M" + "\n";}
+				if (Digits1 == 7){OI1 = (OfflineIncome / 1000000).ToString("F2") + "M" + "\n";}
+				if (Digits1 == 6){OI1 = (OfflineIncome / 1000f).ToString("F0") + "K" + "\n";}
+				if (Digits1 == 5){OI1 = (OfflineIncome / 1000f).ToString("F1") + "K" + "\n";}
+				if (Digits1 == 4){OI1 = (OfflineIncome / 1000f).ToString("F2") + "K" + "\n";}
+				if (Digits1 < 4){OI1 = (OfflineIncome).ToString("F0") + "\n";}
 			}
 			else {OI1 = "0" + "\n";}
 			if (OfflineIncome2 >= 1){
-				if (OfflineIncome2.ToString("F0").Length >= 15){OI2 = (OfflineIncome2 / 1000000000000).ToString("F0") + "T";}
-				if (OfflineIncome2.ToString("F0").Length == 14){OI2 = (OfflineIncome2 / 1000000000000).ToString("F1") + "T";}
-				if (OfflineIncome2.ToString("F0").Length == 13){OI2 = (OfflineIncome2 / 1000000000000).ToString("F2") + "T";}
-				if (OfflineIncome2.ToString("F0").Length == 12){OI2 = (OfflineIncome2 / 1000000000).ToString("F0") + "B";}
-				if (OfflineIncome2.ToString("F0").Length == 11){OI2 = (OfflineIncome2 / 1000000000).ToString("F1") + "B";}
-				if (OfflineIncome2.ToString("F0").Length == 10){OI2 = (OfflineIncome2 / 1000000000).ToString("F2") + "B";}
-				if (OfflineIncome2.ToString("F0").Length == 9){OI2 = (OfflineIncome2 / 1000000).ToString("F0") + "M";}
-				if (OfflineIncome2.ToString("F0").Length == 8){OI2 = (OfflineIncome2 / 1000000).ToString("F1") + "M";}
-				if (OfflineIncome2.ToString("F0").Length == 7){OI2 = (OfflineIncome2 / 1000000).ToString("F2") + "M";}
-				if (OfflineIncome2.ToString("F0").Length == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
-				if (OfflineIncome2.ToString("F0").Length == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
-				if (OfflineIncome2.ToString("F0").Length == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
-				if (OfflineIncome2.ToString("F0").Length < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
+				int Digits2 = OfflineIncome2.ToString("F0").Length;
+				if (Digits2 >= 15){OI2 = (OfflineIncome2 / 1000000000000).ToString("F0") + "T";}
+				if (Digits2 == 14){OI2 = (OfflineIncome2 / 1000000000000).ToString("F1") + "T";}
+				if (Digits2 == 13){OI2 = (OfflineIncome2 / 1000000000000).ToString("F2") + "T";}
+				if (Digits2 == 12){OI2 = (OfflineIncome2 / 1000000000).ToString("F0") + "B";}
+				if (Digits2 == 11){OI2 = (OfflineIncome2 / 1000000000).ToString("F1") + "B";}
+				if (Digits2 == 10){OI2 = (OfflineIncome2 / 1000000000).ToString("F2") + "B";}
+				if (Digits2 == 9){OI2 = (OfflineIncome2 / 1000000).ToString("F0") + "M";}
+				if (Digits2 == 8){OI2 = (OfflineIncome2 / 1000000).ToString("F1") + "M";}
+				if (Digits2 == 7){OI2 = (OfflineIncome2 / 1000000).ToString("F2") + "M";}
+				if (Digits2 == 6){OI2 = (OfflineIncome2 / 1000f).ToString("F0") + "K";}
+				if (Digits2 == 5){OI2 = (OfflineIncome2 / 1000f).ToString("F1") + "K";}
+				if (Digits2 == 4){OI2 = (OfflineIncome2 / 1000f).ToString("F2") + "K";}
+				if (Digits2 < 4){OI2 = (OfflineIncome2).ToString("F0") + "";}
 			}
 			else {OI2 = "0";}
 			OfflineIncomeTextValue.GetComponent<Text>().text = OI1 + "" + OI2;
