@@ -15,7 +15,7 @@ public static class SaveFiles{
 
     public static void Save(){
 
-        var bf = new XmlSerializer(typeof(PlayerData));
+        var serializer = new XmlSerializer(typeof(PlayerData));
 
         // Writes a default PlayerData when no file exists; FileMode.Create below then truncates
         // and rewrites it with sf.
@@ -23,14 +23,13 @@ public static class SaveFiles{
         {
             using (var newFile = File.Open(filename, (FileMode.Create)))
             {
-                bf.Serialize(newFile, new PlayerData());
+                serializer.Serialize(newFile, new PlayerData());
             }
         }
 
         var file = File.Open(filename,(FileMode.Create));
         // sf must be set, normally by Load, before saving.
-        PlayerData data = sf;
-        bf.Serialize(file, data);
+        serializer.Serialize(file, sf);
         file.Close();
 
     }
@@ -40,14 +39,14 @@ public static class SaveFiles{
     /// PlayerData; other IO errors propagate.
     /// </summary>
     public static void Load () {
-        var bf = new XmlSerializer(typeof(PlayerData));
+        var serializer = new XmlSerializer(typeof(PlayerData));
 
         if (File.Exists(filename)) 
         {
             var file = File.Open(filename, FileMode.Open);
             try
             {
-                sf = (PlayerData)bf.Deserialize(file);
+                sf = (PlayerData)serializer.Deserialize(file);
             }
             catch (System.InvalidOperationException)
             {
