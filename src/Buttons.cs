@@ -66,11 +66,6 @@ public class Buttons : MonoBehaviour {
 
     string[] Hint = new string[] { "Taking breaks can be profitable!", "Activate your multiplier before going offline!", string.Empty, "Put your phone down from time to time!", "Leveling up gives perks and leads towards completion", "You can earn jewels by watching adverts", "You can claim free jewels every 6 hours" };
 
-    public Buttons()
-    {
-
-    }
-
     // End Loading Screen Stuff //
 
     public bool UI;
@@ -182,49 +177,49 @@ public class Buttons : MonoBehaviour {
         }
 
         // Each button skips the lookup for its own target, and the close button skips all of them.
-        if (!(ButtonName == "CloseButton"))
+        if (ButtonName != "CloseButton")
         {
-            if (!(ButtonName == "SettingsButton"))
+            if (ButtonName != "SettingsButton")
             {
                 SettingsUI = GameObject.FindGameObjectWithTag("SettingsUI");
             }
 
-            if (!(ButtonName == "DailyTrackerMain"))
+            if (ButtonName != "DailyTrackerMain")
             {
                 DailyTrackerMain = GameObject.FindGameObjectWithTag("DailyTrackerMain");
             }
 
-            if (!(ButtonName == "BuyJewels"))
+            if (ButtonName != "BuyJewels")
             {
                 BuyJewels = GameObject.FindGameObjectWithTag("BuyJewels");
             }
 
-            if (!(ButtonName == "AchievementsButton"))
+            if (ButtonName != "AchievementsButton")
             {
                 AchievementsUI = GameObject.FindGameObjectWithTag("AchievementsUI");
             }
 
-            if (!(ButtonName == "PatchNotesButton"))
+            if (ButtonName != "PatchNotesButton")
             {
                 PatchNotesUI = GameObject.FindGameObjectWithTag("PatchNotesUI");
             }
 
-            if (!(ButtonName == "AdvertButton"))
+            if (ButtonName != "AdvertButton")
             {
                 AdvertButtonGO = GameObject.Find("AdvertButton");
             }
 
-            if (!(ButtonName == "MoreGamesButton"))
+            if (ButtonName != "MoreGamesButton")
             {
                 MoreGamesUI = GameObject.FindGameObjectWithTag("MoreGamesUI");
             }
 
-            if (!(ButtonName == "AdvertButton"))
+            if (ButtonName != "AdvertButton")
             {
                 AdvertUI = GameObject.FindGameObjectWithTag("AdvertUI");
             }
 
-            if (!(ButtonName == "OfflineEarningsButton"))
+            if (ButtonName != "OfflineEarningsButton")
             {
                 OfflineEarnings = GameObject.FindGameObjectWithTag("OfflineEarnings");
             }
