@@ -1,5 +1,5 @@
 // The scenes and prefabs the scripts expect, built in code in place of Unity's scene files: only the
-// objects, tags, components and wired fields that the game's jobs look up.
+// objects, tags, components and wired fields that the scripts look up.
 using System.Linq;
 using TMPro;
 using UnityEngine;

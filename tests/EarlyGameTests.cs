@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Jobs 2-5: the story, the daily claim, tap income and beggars.
+// The story, the daily claim, tap income and beggars.
 public class EarlyGameTests
 {
     [Fact]

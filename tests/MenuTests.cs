@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Jobs 15-19 and 22: the mini-game, passers-by, navigation, settings, menus and scene buttons.
+// The mini-game, passers-by, navigation, settings, menus and scene buttons.
 public class MenuTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// Jobs 6-10: rooms, badge rooms, level up, perks and achievements.
+// Rooms, badge rooms, level up, perks and achievements.
 public class ProgressTests
 {
     [Fact]

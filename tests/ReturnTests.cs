@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Xunit;
 
-// Jobs 11, 20, 21: offline earnings, reset, save and load.
+// Offline earnings, reset, save and load.
 public class ReturnTests
 {
     [Fact]

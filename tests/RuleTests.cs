@@ -5,7 +5,7 @@ using UnityEngine.Purchasing;
 using UnityEngine.UI;
 using Xunit;
 
-// Rules the jobs rest on, set up directly in the Game scene.
+// Rules the game rests on, set up directly in the Game scene.
 [Collection("Game scene")]
 public class RuleTests
 {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Xunit;
 
-// Jobs 12-14: rewarded adverts, the jewel shop and the jewel packs.
+// Rewarded adverts, the jewel shop and the jewel packs.
 public class StoreTests
 {
     [Fact]
